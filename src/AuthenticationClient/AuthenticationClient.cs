@@ -1,6 +1,72 @@
 namespace AuthenticationClient {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.0.2")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="WebCredentials", Namespace="http://lordetro.com/aquacalc/contract/v1")]
+    public class WebCredentials {
+        
+        private string LoginField;
+        
+        private string PasswordField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Login {
+            get {
+                return this.LoginField;
+            }
+            set {
+                this.LoginField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Password {
+            get {
+                return this.PasswordField;
+            }
+            set {
+                this.PasswordField = value;
+            }
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.0.2")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="TokenResponse", Namespace="http://lordetro.com/aquacalc/contract/v1")]
+    public class TokenResponse {
+        
+        private System.DateTime ExpirationField;
+        
+        private string TokenField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.DateTime Expiration {
+            get {
+                return this.ExpirationField;
+            }
+            set {
+                this.ExpirationField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Token {
+            get {
+                return this.TokenField;
+            }
+            set {
+                this.TokenField = value;
+            }
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.0.2")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ArgumentFault", Namespace="http://lordetro.com/aquacalc/contract/v1")]
+    public class ArgumentFault {
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.0.2")]
     [System.Runtime.Serialization.DataContractAttribute(Name="CreateAccessTokenRequest", Namespace="http://lordetro.com/aquacalc/contract/v1")]
     public class CreateAccessTokenRequest {
         
