@@ -114,6 +114,8 @@ namespace FendaVia.Em2s.Connectors.Aquacalc
         protected override IReadOnlyList<DataConnectorAcquiredDataSamples> OnAcquire(
                                                                                 IDataConnectorAcquisitionContext context)
         {
+            CheckObjectState();
+
             // The step is read from the shared configuration section on every acquisition, not
             // stored per connector.
             var criteria = new AquacalcDataSamplesCriteria(context.Sources,
