@@ -81,7 +81,7 @@ namespace FendaVia.Em2s.Connectors.Aquacalc
                 const string formatString = "{0} - {1}";
 
                 // The mnemonic wins over the id here, although validation allows only one of them.
-                if (!String.IsNullOrEmpty(VariableMnemonic))
+                if (!String.IsNullOrWhiteSpace(VariableMnemonic))
                 {
                     displayName = LocalizableString.FromFormat(System.Globalization.CultureInfo.CurrentCulture, formatString, displayName, VariableMnemonic);
                 }

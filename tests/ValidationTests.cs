@@ -45,6 +45,7 @@ public class ValidationTests
     [Theory]
     [InlineData("Plant", "PH", Id, "Plant - PH")]
     [InlineData("Plant", null, Id, "Plant - " + Id)]
+    [InlineData("Plant", " ", Id, "Plant - " + Id)]
     [InlineData("Plant", null, null, "Plant")]
     [InlineData(null, "PH", Id, "")]
     public void DisplayNameJoinsConnectorAndVariable(string connectorName, string mnemonic, string id, string expected)
