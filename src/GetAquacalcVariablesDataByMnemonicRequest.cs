@@ -31,8 +31,8 @@ public sealed class GetAquacalcVariablesDataByMnemonicRequest : GetAquacalcVaria
         // The base constructor already checks both dates for UTC, no milliseconds and order, so
         // these checks repeat that validation.
         startDate.IsUtcDateTime("startDate");
-        startDate.IsUtcDateTime("startDate");
-        stopDate.HasNoMillisecond("stopDate");
+        stopDate.IsUtcDateTime("stopDate");
+        startDate.HasNoMillisecond("startDate");
         stopDate.HasNoMillisecond("stopDate");
         startDate.IsLessOrEqualThan(stopDate);
 
