@@ -48,9 +48,8 @@ public sealed class AquacalcVariableDataServiceStandardWcfClientFactory : IAquac
         // quotas.
         binding.MaxBufferSize = int.MaxValue;
         binding.ReaderQuotas = XmlDictionaryReaderQuotas.Max;
-        // 2147483647 is int.MaxValue, the same value as MaxBufferSize, which buffered transfer
-        // requires.
-        binding.MaxReceivedMessageSize = 2147483647;
+        // The same value as MaxBufferSize, which buffered transfer requires.
+        binding.MaxReceivedMessageSize = int.MaxValue;
         binding.AllowCookies = true;
 
         var endpointAddress = new EndpointAddress(settings.Uri);
