@@ -25,12 +25,12 @@ namespace FendaVia.Em2s.Connectors.Aquacalc
         {
             get
             {
-                // The reference is what gets serialized; this property only casts its instance.
-                return (AquacalcDataConnector)DataConnectorReference.Instance;
+                // The reference is what gets serialized; this property only exposes its instance.
+                return DataConnectorReference.Instance;
             }
             set
             {
-                DataConnectorReference.Instance = (AquacalcDataConnector)value;
+                DataConnectorReference.Instance = value;
             }
         }
 

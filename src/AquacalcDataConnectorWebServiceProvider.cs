@@ -136,7 +136,7 @@ public sealed class AquacalcDataConnectorWebServiceProvider : AquacalcDataConnec
                             UseStorageUnit = (criteria.UnitToUse == AquacalcDataUnit.Storage)
                         };
 
-                        ((Collection<string>)request.Mnemonics).Add(aquacalcSource.VariableMnemonic);
+                        request.Mnemonics.Add(aquacalcSource.VariableMnemonic);
 
                         acquisitions = variableDataServiceProxy.Object.GetVariablesDataByMnemonic(request).ToReadOnlyCollection();
                     }
